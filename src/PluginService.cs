@@ -1,13 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 using EngineRoom.Services;
 
 namespace EngineRoom.Plugins
 {
     /// <summary>
-    /// Keeps plugins and extension types by name, and the extensions of each type. Nothing shown
-    /// here ever adds to these maps.
+    /// Keeps plugins and extension types by name, and the extensions of each type.
     /// </summary>
     public class PluginService
         : AbstractService
@@ -18,6 +18,21 @@ namespace EngineRoom.Plugins
         private Dictionary<string, IPlugin> m_plugins = new Dictionary<string, IPlugin>();
         private Dictionary<string, IPluginExtensionType> m_pluginExtensionTypes = new Dictionary<string, IPluginExtensionType>();
         private Dictionary<IPluginExtensionType, List<IPluginExtension>> m_pluginExtensions = new Dictionary<IPluginExtensionType, List<IPluginExtension>>();
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Loads the plugin of each file, in order.
+        /// </summary>
+        public PluginService(params String[] filenames)
+        {
+            foreach (String filename in filenames)
+            {
+                LoadPlugin(filename);
+            }
+        }
 
         #endregion
 
@@ -36,9 +51,43 @@ namespace EngineRoom.Plugins
             return value;
         }
 
+        /// <summary>
+        /// Loads the first class in the file that implements IPlugin and is not abstract. Returns
+        /// null when the file holds none or its OnPluginLoad fails.
+        /// </summary>
         private IPlugin LoadPlugin(String filename)
         {
-            return null;
+            Type pluginClass = null;
+            foreach (Type type in Assembly.LoadFrom(filename).GetTypes())
+            {
+                if (type.IsClass && !type.IsAbstract && typeof(IPlugin).IsAssignableFrom(type))
+                {
+                    pluginClass = type;
+                    break;
+                }
+            }
+            if (null == pluginClass) return null;
+
+            IPlugin plugin = (IPlugin)Activator.CreateInstance(pluginClass);
+            IPlugin loaded = GetPlugin(plugin.PluginName);
+            if (null != loaded) return loaded;
+            if (!plugin.OnPluginLoad()) return null;
+            m_plugins.Add(plugin.PluginName, plugin);
+
+            // A null sequence means the plugin has no extensions.
+            if (null == plugin.Extensions) return plugin;
+            foreach (IPluginExtension extension in plugin.Extensions)
+            {
+                IPluginExtensionType type = GetPluginType(extension.ExtensionType.TypeName);
+                if (null == type)
+                {
+                    type = extension.ExtensionType;
+                    m_pluginExtensionTypes.Add(type.TypeName, type);
+                    m_pluginExtensions.Add(type, new List<IPluginExtension>());
+                }
+                m_pluginExtensions[type].Add(extension);
+            }
+            return plugin;
         }
         #endregion
 
