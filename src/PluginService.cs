@@ -43,11 +43,11 @@ namespace EngineRoom.Plugins
             get { return m_plugins.Values; }
         }
 
-        private IPlugin GetPlugin(String plugin)
+        private IPlugin GetPlugin(String pluginName)
         {
             // Returns null when no plugin has that name. A null name makes TryGetValue throw.
             IPlugin value = null;
-            m_plugins.TryGetValue(plugin, out value);
+            m_plugins.TryGetValue(pluginName, out value);
             return value;
         }
 
